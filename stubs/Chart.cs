@@ -81,7 +81,11 @@ namespace System.Windows.Forms.DataVisualization.Charting {
 
         public double ValueToPixelPosition(double axisValue) {
             area.chart?.Arrange();
-            return pixelStart + (axisValue - min) / (max - min) * (pixelEnd - pixelStart);
+            return Pixel(axisValue);
+        }
+
+        internal float Pixel(double axisValue) {
+            return (float)(pixelStart + (axisValue - min) / (max - min) * (pixelEnd - pixelStart));
         }
 
         internal string Label(double value, bool dateTime) {
@@ -289,17 +293,17 @@ namespace System.Windows.Forms.DataVisualization.Charting {
         // The rectangle a point covers on the screen: a bar for RangeBar and Column, its marker otherwise.
         private RectangleF PointBounds(Series series, DataPoint point, int columnIndex, int columnCount) {
             Axis x = ChartAreas[0].AxisX, y = ChartAreas[0].AxisY;
-            float px = (float)x.ValueToPixelPosition(point.XValue);
+            float px = x.Pixel(point.XValue);
             if (Horizontal(series)) {
-                float y0 = (float)y.ValueToPixelPosition(point.YValues.Min()), y1 = (float)y.ValueToPixelPosition(point.YValues.Max());
+                float y0 = y.Pixel(point.YValues.Min()), y1 = y.Pixel(point.YValues.Max());
                 float thickness = Math.Abs(x.pixelEnd - x.pixelStart) / (float)(x.max - x.min) * 0.6f;
                 return new RectangleF(y0, px - thickness / 2, Math.Max(y1 - y0, 2), thickness);
             }
-            float py = (float)y.ValueToPixelPosition(point.YValues[0]);
+            float py = y.Pixel(point.YValues[0]);
             if (series.ChartType == SeriesChartType.Column) {
                 float slot = Math.Abs(x.pixelEnd - x.pixelStart) / (float)(x.max - x.min) * 0.8f;
                 float width = slot / columnCount;
-                float bottom = (float)y.ValueToPixelPosition(Math.Max(y.min, 0));
+                float bottom = y.Pixel(Math.Max(y.min, 0));
                 return RectangleF.FromLTRB(px - slot / 2 + width * columnIndex, Math.Min(py, bottom), px - slot / 2 + width * (columnIndex + 1), Math.Max(py, bottom));
             }
             float size = Math.Max(series.MarkerSize, 4);
@@ -356,7 +360,7 @@ namespace System.Windows.Forms.DataVisualization.Charting {
             for (int i = 0; i <= 5; ++i) {
                 double xv = area.AxisX.min + (area.AxisX.max - area.AxisX.min) * i / 5;
                 double yv = area.AxisY.min + (area.AxisY.max - area.AxisY.min) * i / 5;
-                float xp = (float)area.AxisX.ValueToPixelPosition(xv), yp = (float)area.AxisY.ValueToPixelPosition(yv);
+                float xp = area.AxisX.Pixel(xv), yp = area.AxisY.Pixel(yv);
                 if (horizontal) {
                     g.DrawString(area.AxisY.Label(yv, yDates), font, Brushes.Black, yp - 20, plot.Bottom + 4);
                 } else {
@@ -396,7 +400,7 @@ namespace System.Windows.Forms.DataVisualization.Charting {
             }
             g.Clip = clip;
             foreach (DataPoint point in Series.Where(s => s.Enabled).SelectMany(s => s.Points).Where(p => p.AxisLabel != "")) {
-                float position = (float)area.AxisX.ValueToPixelPosition(point.XValue);
+                float position = area.AxisX.Pixel(point.XValue);
                 if (horizontal) {
                     g.DrawString(point.AxisLabel, font, Brushes.Black, plot.Left - 40, position - 7);
                 } else {
