@@ -1,6 +1,8 @@
 using System;
 using System.Data;
+using System.Drawing;
 using System.Linq;
+using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using Xunit;
 using static RangeAnalyze.Tests.Log;
@@ -59,6 +61,15 @@ namespace RangeAnalyze.Tests {
                     "GPS-L2C 38.00 36.67 36.00 2 1.50 1",
                     "BD-B1I 35.00 34.00 33.00 1 1.00 1" }, table.Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray)));
                 Assert.True(h.Get<bool>("table_all_done"));
+
+                // The row number painted inside the second row's header.
+                DataGridView grid = h.Get<DataGridView>("dataGridView_dt");
+                Rectangle header = grid.GetRowDisplayRectangle(1, false);
+                using (Bitmap bitmap = new Bitmap(grid.Width, grid.Height)) {
+                    grid.DrawToBitmap(bitmap, new Rectangle(Point.Empty, grid.Size));
+                    Assert.Contains(Enumerable.Range(header.Top + 3, header.Height - 6).SelectMany(y => Enumerable.Range(3, grid.RowHeadersWidth - 6)
+                        .Select(x => bitmap.GetPixel(x, y))), pixel => pixel.GetBrightness() < 0.3);
+                }
             }
         }
 
