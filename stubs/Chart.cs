@@ -248,6 +248,8 @@ namespace System.Windows.Forms.DataVisualization.Charting {
             return colors[index % colors.Length];
         }
 
+        private List<Series> Columns() { return Series.Where(s => s.Enabled && s.ChartType == SeriesChartType.Column).ToList(); }
+
         private static bool Horizontal(Series series) { return series.ChartType == SeriesChartType.RangeBar; }
 
         private static double Low(Series series, DataPoint point) { return Horizontal(series) ? point.YValues.Min() : point.YValues[0]; }
@@ -263,9 +265,10 @@ namespace System.Windows.Forms.DataVisualization.Charting {
             List<Series> shown = Series.Where(s => s.Enabled && s.Points.Count > 0).ToList();
             bool horizontal = shown.Any(Horizontal);
             List<DataPoint> points = shown.SelectMany(s => s.Points).ToList();
-            int margin = horizontal || shown.Any(s => s.ChartType == SeriesChartType.Column) ? 1 : 0;
+            bool columns = shown.Any(s => s.ChartType == SeriesChartType.Column);
+            int margin = horizontal || columns ? 1 : 0;
             Range(area.AxisX, points.Select(p => p.XValue - margin), points.Select(p => p.XValue + margin));
-            Range(area.AxisY, shown.SelectMany(s => s.Points.Select(p => Low(s, p))).Concat(margin > 0 && !horizontal ? new[] { 0.0 } : new double[0]),
+            Range(area.AxisY, shown.SelectMany(s => s.Points.Select(p => Low(s, p))).Concat(columns && !horizontal ? new[] { 0.0 } : new double[0]),
                   shown.SelectMany(s => s.Points.Select(p => High(s, p))));
             if (horizontal) {
                 Pixels(area.AxisX, plot.Bottom, plot.Top);
@@ -316,7 +319,7 @@ namespace System.Windows.Forms.DataVisualization.Charting {
                 return result;
             }
             Arrange();
-            List<Series> columns = Series.Where(s => s.Enabled && s.ChartType == SeriesChartType.Column).ToList();
+            List<Series> columns = Columns();
             for (int s = Series.Count - 1; s >= 0; --s) {
                 Series series = Series[s];
                 for (int i = 0; series.Enabled && i < series.Points.Count; ++i) {
@@ -356,7 +359,7 @@ namespace System.Windows.Forms.DataVisualization.Charting {
             bool horizontal = Series.Any(s => s.Enabled && s.Points.Count > 0 && Horizontal(s));
             bool xDates = Series.Any(s => s.XValueType == ChartValueType.DateTime);
             bool yDates = Series.Any(s => s.YValueType == ChartValueType.DateTime);
-            List<Series> columns = Series.Where(s => s.Enabled && s.ChartType == SeriesChartType.Column).ToList();
+            List<Series> columns = Columns();
             for (int i = 0; i <= 5; ++i) {
                 double xv = area.AxisX.min + (area.AxisX.max - area.AxisX.min) * i / 5;
                 double yv = area.AxisY.min + (area.AxisY.max - area.AxisY.min) * i / 5;
