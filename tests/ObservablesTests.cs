@@ -1,4 +1,6 @@
+using System;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using Xunit;
@@ -78,6 +80,26 @@ namespace RangeAnalyze.Tests {
                 Assert.Equal(new[] { false, false }, chart.Series.Select(s => s.Enabled));
                 h.Get<CheckBox>("checkBox_SelectAll").Checked = true;
                 Assert.Equal(new[] { true, true }, chart.Series.Select(s => s.Enabled));
+            }
+        }
+
+        [Fact]
+        public void OpeningAFileWhileTheLastIsStillReadStopsTheLastRead() {
+            using (Harness h = new Harness())
+            using (ManualResetEvent done = new ManualResetEvent(false)) {
+                IntPtr handle = h.Form.Handle;   // a shown window: the callbacks Invoke onto this thread
+                h.Set("filePath", h.Write(Epochs("RANGEA", Range)));
+                Thread last = new Thread(h.Form.startAnalyze);
+                h.Set("analyzeThread", last);
+                last.Start();
+                Assert.True(SpinWait.SpinUntil(() => (last.ThreadState & ThreadState.WaitSleepJoin) != 0, 10000));   // blocked in Invoke
+                Thread ui = Thread.CurrentThread;
+                new Thread(() => { if (!done.WaitOne(10000)) ui.Interrupt(); }) { IsBackground = true }.Start();
+
+                h.Open(h.Write(new[] { Record("RANGEA", 2200, 10, 50, Range(5, 45, 1, GPS_L1)) }));
+                done.Set();
+                Assert.False(last.IsAlive);
+                Assert.EndsWith("Total: 1 items", h.Get<TextBox>("textBox_logInfo").Text);
             }
         }
 

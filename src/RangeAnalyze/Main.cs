@@ -69,7 +69,7 @@ namespace RangeAnalyze {
         DataTable bandDT = new DataTable();
         private DateTime gpsBeginTime = new DateTime(1980, 01, 06, 00, 00, 00);
         private int gps_wis_begin;
-        private int gps_wis_end;
+        private long gps_wis_end;
         private int beginWeek_secondNum;
         private DateTime beginWeek_DateTime;
 
@@ -182,7 +182,7 @@ namespace RangeAnalyze {
                 beginWeek_secondNum = gps_weeks_s * 604800 - leapSecond;
                 beginWeek_DateTime = gpsBeginTime.AddSeconds(beginWeek_secondNum);
                 gps_wis_begin = gps_wis_s;
-                gps_wis_end = (gps_weeks_e - gps_weeks_s) * 604800000 + gps_wis_e;
+                gps_wis_end = (gps_weeks_e - gps_weeks_s) * 604800000L + gps_wis_e;
                 var gps_seconds_begin = (gps_weeks_s * 604800 + (gps_wis_s + 500) / 1000 - leapSecond);
                 var gps_seconds_end = (gps_weeks_e * 604800 + (gps_wis_e + 500) / 1000 - leapSecond);
                 string str_logInfo;
@@ -318,7 +318,7 @@ namespace RangeAnalyze {
             chart_Data.ChartAreas[0].AxisX.Minimum = X_min.ToOADate();
             chart_Data.ChartAreas[0].AxisX.Maximum = X_max.ToOADate();
             if (Y_max != Y_min) {
-                double Y_gap = (Y_max - Y_min) / 10;
+                double Y_gap = (Y_max - Y_min) / 10.0;
                 double Y_min_set = Y_min - Y_gap;
                 double Y_max_set = Y_max + Y_gap;
                 if (Y_max_set - Y_min_set > 1) {

@@ -46,9 +46,9 @@ namespace RangeAnalyze
                 beginWeek_secondNum = gps_beginweek * 604800 - leapSecond;
                 beginWeek_DateTime = gpsBeginTime.AddSeconds(beginWeek_secondNum);
                 gps_wis_begin = (int)x[0];
-                gps_wis_end = (int)x[len - 1];
+                gps_wis_end = (long)x[len - 1];
                 int t_gps_s_begin = beginWeek_secondNum + gps_wis_begin / 1000;
-                int t_gps_s_end = beginWeek_secondNum + gps_wis_end / 1000;
+                int t_gps_s_end = (int)(beginWeek_secondNum + gps_wis_end / 1000);
                 if (!whitelist)
                 {
                     TimeSpan ts = deadline - DateTime.Parse(gpsBeginTime.AddSeconds(t_gps_s_begin).ToString("yyyy-MM-dd"));
@@ -282,7 +282,7 @@ namespace RangeAnalyze
                 if (analyzeThread.IsAlive)
                 {
                     analyzeThread.Abort();
-                    while (analyzeThread.ThreadState != ThreadState.Aborted)
+                    while (analyzeThread.IsAlive)
                     {
                         Thread.Sleep(50);
                     }
@@ -294,7 +294,7 @@ namespace RangeAnalyze
                 if (LockTimeThread.IsAlive)
                 {
                     LockTimeThread.Abort();
-                    while (LockTimeThread.ThreadState != ThreadState.Aborted)
+                    while (LockTimeThread.IsAlive)
                     {
                         Thread.Sleep(50);
                     }
@@ -306,7 +306,7 @@ namespace RangeAnalyze
                 if (CN0Thread.IsAlive)
                 {
                     CN0Thread.Abort();
-                    while (CN0Thread.ThreadState != ThreadState.Aborted)
+                    while (CN0Thread.IsAlive)
                     {
                         Thread.Sleep(50);
                     }
@@ -318,7 +318,7 @@ namespace RangeAnalyze
                 if (DataTableThread.IsAlive)
                 {
                     DataTableThread.Abort();
-                    while (DataTableThread.ThreadState != ThreadState.Aborted)
+                    while (DataTableThread.IsAlive)
                     {
                         Thread.Sleep(50);
                     }
@@ -329,7 +329,7 @@ namespace RangeAnalyze
                 if (CPUIdleThread.IsAlive)
                 {
                     CPUIdleThread.Abort();
-                    while (CPUIdleThread.ThreadState != ThreadState.Aborted)
+                    while (CPUIdleThread.IsAlive)
                     {
                         Thread.Sleep(50);
                     }
@@ -340,7 +340,7 @@ namespace RangeAnalyze
                 if (ContinueThread.IsAlive)
                 {
                     ContinueThread.Abort();
-                    while (ContinueThread.ThreadState != ThreadState.Aborted)
+                    while (ContinueThread.IsAlive)
                     {
                         Thread.Sleep(50);
                     }
@@ -351,7 +351,7 @@ namespace RangeAnalyze
                 if (obsNumThread.IsAlive)
                 {
                     obsNumThread.Abort();
-                    while (obsNumThread.ThreadState != ThreadState.Aborted)
+                    while (obsNumThread.IsAlive)
                     {
                         Thread.Sleep(50);
                     }
@@ -483,22 +483,24 @@ namespace RangeAnalyze
         }
         private void button_openfile_Click(object sender, EventArgs e)
         {
-            OpenFileDialog fileDialog = new OpenFileDialog();
-            fileDialog.Title = "打开";
-            fileDialog.Multiselect = false;//单选
-            fileDialog.Filter = "All files(*.*)|*.*|log files(*.log)|*.log|txt files(*.txt)|*.txt|ASCII Log files(*.ASC)|*.ASC";
-            if (fileDialog.ShowDialog() == DialogResult.OK)
+            using (OpenFileDialog fileDialog = new OpenFileDialog())
             {
-                table_all_done = false;
-                table_data_done = false;
-                filePath = fileDialog.FileName;
-                UpdateTextBox(filePath, "filePath");
-                toolTip_filePath.SetToolTip(textBox_filePath, filePath);//显示filePath字符串全名
-                UpdateTextBox("Loading file...", "Status");
-                UpdateTextBox("", "logInfo");
-                ClearForms();
-                analyzeThread = new Thread(startAnalyze);
-                analyzeThread.Start();//开启一个线程
+                fileDialog.Title = "打开";
+                fileDialog.Multiselect = false;//单选
+                fileDialog.Filter = "All files(*.*)|*.*|log files(*.log)|*.log|txt files(*.txt)|*.txt|ASCII Log files(*.ASC)|*.ASC";
+                if (fileDialog.ShowDialog() == DialogResult.OK)
+                {
+                    table_all_done = false;
+                    table_data_done = false;
+                    filePath = fileDialog.FileName;
+                    UpdateTextBox(filePath, "filePath");
+                    toolTip_filePath.SetToolTip(textBox_filePath, filePath);//显示filePath字符串全名
+                    UpdateTextBox("Loading file...", "Status");
+                    UpdateTextBox("", "logInfo");
+                    ClearForms();
+                    analyzeThread = new Thread(startAnalyze);
+                    analyzeThread.Start();//开启一个线程
+                }
             }
         }
     }
