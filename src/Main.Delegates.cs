@@ -1,9 +1,6 @@
 using System;
-using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using System.Windows.Forms.DataVisualization.Charting;
-using RangeAnalyze.Properties;
 
 namespace RangeAnalyze
 {

@@ -58,7 +58,7 @@ namespace RangeAnalyze
                         Environment.Exit(0);
                     }
                 }
-                string logInfo_check = ("Time : " + gpsBeginTime.AddSeconds((int)t_gps_s_begin).ToString() + " - " + gpsBeginTime.AddSeconds((int)t_gps_s_end).ToString() + "; Total: " + len.ToString() + " items");
+                string logInfo_check = "Time : " + gpsBeginTime.AddSeconds(t_gps_s_begin).ToString() + " - " + gpsBeginTime.AddSeconds(t_gps_s_end).ToString() + "; Total: " + len.ToString() + " items";
                 UpdateTextBox(logInfo_check, "logInfo");
 
                 double obsNumDiffAvg = .0, validobsNumDiffAvg = .0, satNumDiffAvg = .0;
@@ -128,7 +128,7 @@ namespace RangeAnalyze
                 chart_obsNumDiff.ChartAreas[0].AxisX.Title = "UTC Time [HH:mm:ss]";
                 chart_obsNumDiff.ChartAreas[0].AxisY.Title = "obs Number Difference ( BaseRange - Range )";
                 chart_obsNumDiff.ChartAreas[0].AxisX.LabelStyle.Format = "HH:mm:ss";//设置X坐标显示格式
-                chart_obsNumDiff.ChartAreas[0].AxisX.Minimum = gpsBeginTime.AddSeconds(beginWeek_secondNum + gps_wis_begin / 1000).ToOADate(); ;//x轴坐标范围起始值
+                chart_obsNumDiff.ChartAreas[0].AxisX.Minimum = gpsBeginTime.AddSeconds(beginWeek_secondNum + gps_wis_begin / 1000).ToOADate();//x轴坐标范围起始值
                 chart_obsNumDiff.ChartAreas[0].AxisX.Maximum = gpsBeginTime.AddSeconds(beginWeek_secondNum + gps_wis_end / 1000).ToOADate();
                 chart_obsNumDiff.ChartAreas[0].AxisX.MajorGrid.LineDashStyle = ChartDashStyle.Dot;//网格线设为点线
                 chart_obsNumDiff.ChartAreas[0].AxisY.MajorGrid.LineDashStyle = ChartDashStyle.Dot;

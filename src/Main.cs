@@ -4,8 +4,6 @@ using System.Windows.Forms.DataVisualization.Charting;
 using System.Runtime.InteropServices;
 using System.Threading;
 using System.Data;
-using System.Management;
-using System.Runtime.Remoting.Metadata.W3cXsd2001;
 
 namespace RangeAnalyze {
     public partial class Main : Form {
