@@ -67,7 +67,7 @@ namespace RangeAnalyze
             Legend legend1 = chart_CPUIdle.Legends[0];
             legend1.CustomItems.Clear();
 
-            LegendItem itemThemo = new LegendItem()
+            LegendItem legendItem = new LegendItem()
             {
                 MarkerStyle = MarkerStyle.Circle,
                 MarkerSize = 8,
@@ -76,19 +76,19 @@ namespace RangeAnalyze
                 BorderColor = Color.DarkRed,
                 BorderWidth = 2
             };
-            itemThemo.Cells.Add(new LegendCell()
+            legendItem.Cells.Add(new LegendCell()
             {
                 CellType = LegendCellType.SeriesSymbol,
                 Alignment = ContentAlignment.MiddleLeft
             });
-            itemThemo.Cells.Add(new LegendCell()
+            legendItem.Cells.Add(new LegendCell()
             {
                 CellType = LegendCellType.Text,
                 Text = "CPU Idle Rate Average = " + CPUIdle.ToString("f2") + "%",
                 ForeColor = Color.DarkRed,
                 Alignment = ContentAlignment.MiddleLeft
             });
-            legend1.CustomItems.Add(itemThemo);
+            legend1.CustomItems.Add(legendItem);
         }
         public void ContinueCallBack(IntPtr cpp_x, IntPtr cpp_y, int len,double lostRate)
         {
@@ -124,26 +124,26 @@ namespace RangeAnalyze
             chart_Continue.Series[1].MarkerSize = 5;
 
             //调整纵坐标
-            double minmax = arry_y[0], maxmax = arry_y[0];
+            double y_min = arry_y[0], y_max = arry_y[0];
             for (int i = 0; i < len; i++)
             {
-                if (arry_y[i] > maxmax)
-                    maxmax = arry_y[i];
-                if (arry_y[i] < minmax)
-                    minmax = arry_y[i];
+                if (arry_y[i] > y_max)
+                    y_max = arry_y[i];
+                if (arry_y[i] < y_min)
+                    y_min = arry_y[i];
             }
-            if (maxmax != minmax)
+            if (y_max != y_min)
             {
-                double fill_changdu = (maxmax - minmax) / 10;
-                double min = minmax - fill_changdu, max = maxmax + fill_changdu;// 最大值与最小值的显示范围扩大10%
+                double y_gap = (y_max - y_min) / 10;
+                double min = y_min - y_gap, max = y_max + y_gap;// 最大值与最小值的显示范围扩大10%
                 chart_Continue.ChartAreas[0].AxisY.Minimum = min;
                 chart_Continue.ChartAreas[0].AxisY.Maximum = max;
-                chart_Continue.ChartAreas[0].AxisY.Interval = (maxmax - minmax) / 10;
+                chart_Continue.ChartAreas[0].AxisY.Interval = y_gap;
             }
             else
             {
-                chart_Continue.ChartAreas[0].AxisY.Minimum = minmax - 1;
-                chart_Continue.ChartAreas[0].AxisY.Maximum = maxmax + 1;
+                chart_Continue.ChartAreas[0].AxisY.Minimum = y_min - 1;
+                chart_Continue.ChartAreas[0].AxisY.Maximum = y_max + 1;
                 chart_Continue.ChartAreas[0].AxisY.Interval = 0.5;
             }
 
@@ -170,7 +170,7 @@ namespace RangeAnalyze
 
             Legend legend1 = chart_Continue.Legends[0];
             legend1.CustomItems.Clear();
-            LegendItem itemThemo = new LegendItem()
+            LegendItem legendItem = new LegendItem()
             {
                 MarkerStyle = MarkerStyle.Circle,
                 MarkerSize = 8,
@@ -179,19 +179,19 @@ namespace RangeAnalyze
                 BorderColor = Color.MediumBlue,
                 BorderWidth = 2
             };
-            itemThemo.Cells.Add(new LegendCell()
+            legendItem.Cells.Add(new LegendCell()
             {
                 CellType = LegendCellType.SeriesSymbol,
                 Alignment = ContentAlignment.MiddleLeft
             });
-            itemThemo.Cells.Add(new LegendCell()
+            legendItem.Cells.Add(new LegendCell()
             {
                 CellType = LegendCellType.Text,
                 Text = "Lost Rate : " + lostRate.ToString("f2") + "%",
                 ForeColor = Color.MediumBlue,
                 Alignment = ContentAlignment.MiddleLeft
             });
-            legend1.CustomItems.Add(itemThemo);
+            legend1.CustomItems.Add(legendItem);
         }
     }
 }

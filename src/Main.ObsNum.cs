@@ -41,21 +41,21 @@ namespace RangeAnalyze
             validObsNum_average /= len;
             satNum_average /= len;
 
-            Color color1 = Color.MediumBlue;
-            Color color2 = Color.DarkRed;
-            Color color3 = Color.DarkGreen;
+            Color color_obsNum = Color.MediumBlue;
+            Color color_validObsNum = Color.DarkRed;
+            Color color_satNum = Color.DarkGreen;
             chart_obsNum.Series.Add(new Series()); //添加空数据
             chart_obsNum.Series[0].XValueType = ChartValueType.DateTime;
             chart_obsNum.Series[0].Points.DataBindXY(dt, obsNum);
             chart_obsNum.Series[0].ChartType = SeriesChartType.FastLine;
-            chart_obsNum.Series[0].Color = color1;
+            chart_obsNum.Series[0].Color = color_obsNum;
             chart_obsNum.Series[0].BorderWidth = 2;
 
             chart_obsNum.Series.Add(new Series()); //添加空数据
             chart_obsNum.Series[1].XValueType = ChartValueType.DateTime;
             chart_obsNum.Series[1].Points.DataBindXY(dt, obsNum);
             chart_obsNum.Series[1].ChartType = SeriesChartType.FastPoint;
-            chart_obsNum.Series[1].Color = color1;
+            chart_obsNum.Series[1].Color = color_obsNum;
             chart_obsNum.Series[1].MarkerStyle = MarkerStyle.Circle;
             chart_obsNum.Series[1].MarkerSize = 5;
 
@@ -63,14 +63,14 @@ namespace RangeAnalyze
             chart_obsNum.Series[2].XValueType = ChartValueType.DateTime;
             chart_obsNum.Series[2].Points.DataBindXY(dt, validObsNum);
             chart_obsNum.Series[2].ChartType = SeriesChartType.FastLine;
-            chart_obsNum.Series[2].Color = color2;
+            chart_obsNum.Series[2].Color = color_validObsNum;
             chart_obsNum.Series[2].BorderWidth = 2;
 
             chart_obsNum.Series.Add(new Series()); //添加空数据
             chart_obsNum.Series[3].XValueType = ChartValueType.DateTime;
             chart_obsNum.Series[3].Points.DataBindXY(dt, validObsNum);
             chart_obsNum.Series[3].ChartType = SeriesChartType.FastPoint;
-            chart_obsNum.Series[3].Color = color2;
+            chart_obsNum.Series[3].Color = color_validObsNum;
             chart_obsNum.Series[3].MarkerStyle = MarkerStyle.Circle;
             chart_obsNum.Series[3].MarkerSize = 5;
 
@@ -78,14 +78,14 @@ namespace RangeAnalyze
             chart_obsNum.Series[4].XValueType = ChartValueType.DateTime;
             chart_obsNum.Series[4].Points.DataBindXY(dt, satNum);
             chart_obsNum.Series[4].ChartType = SeriesChartType.FastLine;
-            chart_obsNum.Series[4].Color = color3;
+            chart_obsNum.Series[4].Color = color_satNum;
             chart_obsNum.Series[4].BorderWidth = 2;
 
             chart_obsNum.Series.Add(new Series()); //添加空数据
             chart_obsNum.Series[5].XValueType = ChartValueType.DateTime;
             chart_obsNum.Series[5].Points.DataBindXY(dt, satNum);
             chart_obsNum.Series[5].ChartType = SeriesChartType.FastPoint;
-            chart_obsNum.Series[5].Color = color3;
+            chart_obsNum.Series[5].Color = color_satNum;
             chart_obsNum.Series[5].MarkerStyle = MarkerStyle.Circle;
             chart_obsNum.Series[5].MarkerSize = 5;
 
@@ -114,17 +114,17 @@ namespace RangeAnalyze
 
             Legend aLegend_obsNum = chart_obsNum.Legends[0];
             aLegend_obsNum.CustomItems.Clear();
-            LegendItem aLegendItem_1 = new LegendItem { MarkerStyle = MarkerStyle.Circle, MarkerSize = 8, ImageStyle = LegendImageStyle.Line, Color = color1, BorderColor = color1, BorderWidth = 2 };
+            LegendItem aLegendItem_1 = new LegendItem { MarkerStyle = MarkerStyle.Circle, MarkerSize = 8, ImageStyle = LegendImageStyle.Line, Color = color_obsNum, BorderColor = color_obsNum, BorderWidth = 2 };
             aLegendItem_1.Cells.Add(new LegendCell { CellType = LegendCellType.SeriesSymbol, Alignment = ContentAlignment.MiddleLeft });
-            aLegendItem_1.Cells.Add(new LegendCell { CellType = LegendCellType.Text, Text = "ObsNum, Average = " + obsNum_average.ToString("f2"), ForeColor = color1, Alignment = ContentAlignment.MiddleLeft });
+            aLegendItem_1.Cells.Add(new LegendCell { CellType = LegendCellType.Text, Text = "ObsNum, Average = " + obsNum_average.ToString("f2"), ForeColor = color_obsNum, Alignment = ContentAlignment.MiddleLeft });
             aLegend_obsNum.CustomItems.Add(aLegendItem_1);
-            LegendItem aLegendItem_2 = new LegendItem { MarkerStyle = MarkerStyle.Circle, MarkerSize = 8, ImageStyle = LegendImageStyle.Line, Color = color2, BorderColor = color2, BorderWidth = 2 };
+            LegendItem aLegendItem_2 = new LegendItem { MarkerStyle = MarkerStyle.Circle, MarkerSize = 8, ImageStyle = LegendImageStyle.Line, Color = color_validObsNum, BorderColor = color_validObsNum, BorderWidth = 2 };
             aLegendItem_2.Cells.Add(new LegendCell { CellType = LegendCellType.SeriesSymbol, Alignment = ContentAlignment.MiddleLeft });
-            aLegendItem_2.Cells.Add(new LegendCell { CellType = LegendCellType.Text, Text = "ValidObsNum, Average = " + validObsNum_average.ToString("f2"), ForeColor = color2, Alignment = ContentAlignment.MiddleLeft });
+            aLegendItem_2.Cells.Add(new LegendCell { CellType = LegendCellType.Text, Text = "ValidObsNum, Average = " + validObsNum_average.ToString("f2"), ForeColor = color_validObsNum, Alignment = ContentAlignment.MiddleLeft });
             aLegend_obsNum.CustomItems.Add(aLegendItem_2);
-            LegendItem aLegendItem_3 = new LegendItem { MarkerStyle = MarkerStyle.Circle, MarkerSize = 8, ImageStyle = LegendImageStyle.Line, Color = color3, BorderColor = color3, BorderWidth = 2 };
+            LegendItem aLegendItem_3 = new LegendItem { MarkerStyle = MarkerStyle.Circle, MarkerSize = 8, ImageStyle = LegendImageStyle.Line, Color = color_satNum, BorderColor = color_satNum, BorderWidth = 2 };
             aLegendItem_3.Cells.Add(new LegendCell { CellType = LegendCellType.SeriesSymbol, Alignment = ContentAlignment.MiddleLeft });
-            aLegendItem_3.Cells.Add(new LegendCell { CellType = LegendCellType.Text, Text = "SatNum, Average = " + satNum_average.ToString("f2"), ForeColor = color3, Alignment = ContentAlignment.MiddleLeft });
+            aLegendItem_3.Cells.Add(new LegendCell { CellType = LegendCellType.Text, Text = "SatNum, Average = " + satNum_average.ToString("f2"), ForeColor = color_satNum, Alignment = ContentAlignment.MiddleLeft });
             aLegend_obsNum.CustomItems.Add(aLegendItem_3);
         }
 
